@@ -154,8 +154,7 @@ public class clsSchedules
     }
     /// <summary>
     /// Adds a login, or replaces the one with the same server and login name, ignoring case. The
-    /// incoming login always becomes Default. Default is cleared only on the entries the loop
-    /// visits before it returns.
+    /// incoming login always becomes Default, and Default is cleared on every other entry.
     /// </summary>
     public void AddConnection(eleConnection oeleConnection)
     {
@@ -163,6 +162,9 @@ public class clsSchedules
         for (int i = 0; i < oAvailablesConnections.Count; i++)
         {
             ((clsSchedules.eleConnection)oAvailablesConnections[i]).Default = false;
+        }
+        for (int i = 0; i < oAvailablesConnections.Count; i++)
+        {
             clsSchedules.eleConnection oeleConnectionN = (clsSchedules.eleConnection)oAvailablesConnections[i];
             if (oeleConnectionN.DBServer.ToUpper() == oeleConnection.DBServer.ToUpper() && oeleConnectionN.DBLoginName.ToUpper() == oeleConnection.DBLoginName.ToUpper())
             {

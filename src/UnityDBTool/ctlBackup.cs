@@ -146,10 +146,9 @@ namespace UnityDBTool
                         {
                             string strDatabaseTemp = Library.DB_ReadString(oDataTable.Rows[iPos]["DATABASE_NAME"]);
                             // Only names starting with QCDAO or PRIVINOR_ are listed, unless
-                            // global.AllDatabases is set. The 7-character slice cannot equal the
-                            // 8-character "PRIVINOR_", so in practice that prefix never matches.
+                            // global.AllDatabases is set.
                             if ((Library.StrLeft(strDatabaseTemp, 5).ToUpper() == "QCDAO" ||
-                                Library.StrLeft(strDatabaseTemp, 7).ToUpper() == "PRIVINOR_") ||
+                                Library.StrLeft(strDatabaseTemp, 9).ToUpper() == "PRIVINOR_") ||
                                 global.AllDatabases)
                             {
                                 int iIndex = txtDBDatabase.Items.Add(strDatabaseTemp);

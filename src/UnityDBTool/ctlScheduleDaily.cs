@@ -35,8 +35,8 @@ namespace UnityDBTool
 
             // Each item carries the numeric value of clsSchedules.Units, which OccursEveryUnits
             // casts back, so the order of the items does not matter to the getter.
-            txtOccursEveryUnits.Items.Add(new Library.ListItem((Int32)clsSchedules.Units.Hours, clsLanguage.getText("Hours", "Hour(s)")));
-            txtOccursEveryUnits.Items.Add(new Library.ListItem((Int32)clsSchedules.Units.Minutes, clsLanguage.getText("Minutes", "Minute(s)")));
+            txtOccursEveryUnits.Items.Add(new Library.ListItem((Int32)clsSchedules.Units.Hour, clsLanguage.getText("Hours", "Hour(s)")));
+            txtOccursEveryUnits.Items.Add(new Library.ListItem((Int32)clsSchedules.Units.Minute, clsLanguage.getText("Minutes", "Minute(s)")));
             txtOccursEveryUnits.Items.Add(new Library.ListItem((Int32)clsSchedules.Units.Seconds, clsLanguage.getText("Seconds", "Second(s)")));
             // Index 0 is Hours, so that is the default unit, and OccursEveryUnits always finds a
             // selected item after construction.

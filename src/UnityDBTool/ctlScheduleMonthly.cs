@@ -21,8 +21,8 @@ namespace UnityDBTool {
 
 			txtbEndDate.Checked = true;
 			txtOccursOnceAt.Checked = true;
-			txtOccursEveryUnits.Items.Add(new Library.ListItem((int)clsSchedules.Units.Hours, clsLanguage.getText("Hours", "Hour(s)")));
-			txtOccursEveryUnits.Items.Add(new Library.ListItem((int)clsSchedules.Units.Minutes, clsLanguage.getText("Minutes", "Minute(s)")));
+			txtOccursEveryUnits.Items.Add(new Library.ListItem((int)clsSchedules.Units.Hour, clsLanguage.getText("Hours", "Hour(s)")));
+			txtOccursEveryUnits.Items.Add(new Library.ListItem((int)clsSchedules.Units.Minute, clsLanguage.getText("Minutes", "Minute(s)")));
 			txtOccursEveryUnits.Items.Add(new Library.ListItem((int)clsSchedules.Units.Seconds, clsLanguage.getText("Seconds", "Second(s)")));
 			txtOccursEveryUnits.SelectedIndex=0;
 			txtOccursOnceAtTime.CustomFormat = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortTimePattern;

@@ -648,7 +648,7 @@ namespace UnityDBTool
             this.txtScheduleMonthly.Name = "txtScheduleMonthly";
             this.txtScheduleMonthly.OccursDay = 1;
             this.txtScheduleMonthly.OccursEveryCounter = 1;
-            this.txtScheduleMonthly.OccursEveryUnits = UnityDBTool.clsSchedules.Units.Hour;
+            this.txtScheduleMonthly.OccursEveryUnits = clsSchedules.Units.Hour;
             this.txtScheduleMonthly.OccursOnce = true;
             this.txtScheduleMonthly.OccursOnceAtTime = new System.DateTime(2011, 6, 21, 16, 46, 54, 0);
             this.txtScheduleMonthly.Size = new System.Drawing.Size(651, 322);
@@ -668,7 +668,7 @@ namespace UnityDBTool
             this.txtScheduleWeekly.Location = new System.Drawing.Point(12, 50);
             this.txtScheduleWeekly.Name = "txtScheduleWeekly";
             this.txtScheduleWeekly.OccursEveryCounter = 1;
-            this.txtScheduleWeekly.OccursEveryUnits = UnityDBTool.clsSchedules.Units.Hour;
+            this.txtScheduleWeekly.OccursEveryUnits = clsSchedules.Units.Hour;
             this.txtScheduleWeekly.OccursOnce = true;
             this.txtScheduleWeekly.OccursOnceAtTime = new System.DateTime(2011, 6, 21, 15, 46, 51, 0);
             this.txtScheduleWeekly.Size = new System.Drawing.Size(651, 322);
@@ -689,7 +689,7 @@ namespace UnityDBTool
             this.txtScheduleDaily.Location = new System.Drawing.Point(12, 50);
             this.txtScheduleDaily.Name = "txtScheduleDaily";
             this.txtScheduleDaily.OccursEveryCounter = 1;
-            this.txtScheduleDaily.OccursEveryUnits = UnityDBTool.clsSchedules.Units.Hour;
+            this.txtScheduleDaily.OccursEveryUnits = clsSchedules.Units.Hour;
             this.txtScheduleDaily.OccursOnce = true;
             this.txtScheduleDaily.OccursOnceAtTime = new System.DateTime(2011, 5, 26, 9, 17, 50, 0);
             this.txtScheduleDaily.RecurEvery = 1;

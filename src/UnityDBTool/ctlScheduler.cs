@@ -627,11 +627,9 @@ namespace UnityDBTool
                         {
                             string strDatabase = Library.DB_ReadString(oTable.Rows[intIndex]["DATABASE_NAME"]);
                             // Only names beginning with these prefixes are listed unless
-                            // @global.AllDatabases is set. The comparison takes 7 characters
-                            // against an 8-character literal, so that second test can never
-                            // succeed as written.
+                            // @global.AllDatabases is set.
                             if (Library.StrLeft(strDatabase, 5).ToUpper() == "QCDAO" ||
-                                Library.StrLeft(strDatabase, 7).ToUpper() == "PRIVINOR_" || @global.AllDatabases)
+                                Library.StrLeft(strDatabase, 9).ToUpper() == "PRIVINOR_" || @global.AllDatabases)
                             {
                                 int intListIndex = txtDBDatabase.Items.Add(strDatabase);
                                 // The earlier selection is restored by a case-insensitive name
