@@ -154,22 +154,19 @@ public class clsSchedules
     }
     /// <summary>
     /// Adds a login, or replaces the one with the same server and login name, ignoring case. The
-    /// incoming login always becomes Default, and Default is cleared on every other entry.
+    /// incoming login always becomes Default, Default is cleared on every other entry, and the
+    /// login goes to the end of the list, where Load finds the last one used.
     /// </summary>
     public void AddConnection(eleConnection oeleConnection)
     {
         oeleConnection.Default = true;
-        for (int i = 0; i < oAvailablesConnections.Count; i++)
+        for (int i = oAvailablesConnections.Count - 1; i >= 0; i--)
         {
             ((clsSchedules.eleConnection)oAvailablesConnections[i]).Default = false;
-        }
-        for (int i = 0; i < oAvailablesConnections.Count; i++)
-        {
             clsSchedules.eleConnection oeleConnectionN = (clsSchedules.eleConnection)oAvailablesConnections[i];
             if (oeleConnectionN.DBServer.ToUpper() == oeleConnection.DBServer.ToUpper() && oeleConnectionN.DBLoginName.ToUpper() == oeleConnection.DBLoginName.ToUpper())
             {
-                oAvailablesConnections[i] = oeleConnection;
-                return;
+                oAvailablesConnections.RemoveAt(i);
             }
         }
         oAvailablesConnections.Add(oeleConnection);

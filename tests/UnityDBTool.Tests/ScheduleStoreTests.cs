@@ -49,16 +49,24 @@ namespace UnityDBTool.Tests
         }
 
         [Fact]
-        public void ConnectionUsedAgainIsTheOnlyDefault()
+        public void ConnectionUsedAgainIsTheOnlyDefaultAlsoAfterLoading()
         {
+            string file = Path.Combine(StandIn.NewFolder(), "schedule.cfg");
             clsSchedules store = new clsSchedules();
+            store.Load(file, "EN");
             store.AddConnection(new clsSchedules.eleConnection("(LOCAL)", "sa", "pw", "QCDAO_MAIN"));
             store.AddConnection(new clsSchedules.eleConnection("127.0.0.1", "sa", "pw", "QCDAO_MAIN"));
             store.AddConnection(new clsSchedules.eleConnection("(local)", "sa", "pw", "QCDAO_MAIN"));
+            store.Save();
+            clsSchedules loaded = new clsSchedules();
+            loaded.Load(file, "EN");
 
-            Assert.True(store.getConnection("(LOCAL)").Default);
-            Assert.False(store.getConnection("127.0.0.1").Default);
-            Assert.Equal(2, store.Connections.Count);
+            foreach (clsSchedules oneStore in new[] { store, loaded })
+            {
+                Assert.True(oneStore.getConnection("(LOCAL)").Default);
+                Assert.False(oneStore.getConnection("127.0.0.1").Default);
+                Assert.Equal(2, oneStore.Connections.Count);
+            }
         }
     }
 }
