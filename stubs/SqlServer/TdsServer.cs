@@ -417,13 +417,9 @@ namespace SqlServerStub
                 switch (type)
                 {
                     case 0xE7: // NVARCHAR
-                    case 0xEF: // NCHAR
-                    case 0xA7: // VARCHAR
-                    case 0xAF: // CHAR
-                        ushort max = UShort();
-                        at += 5; // collation
-                        byte[] bytes = max == 0xFFFF ? Plp() : Sized(UShort(), 0xFFFF);
-                        value = bytes == null ? null : (type == 0xE7 || type == 0xEF ? Encoding.Unicode : Encoding.GetEncoding(1252)).GetString(bytes);
+                        at += 2 + 5; // maximum length, collation
+                        byte[] bytes = Sized(UShort(), 0xFFFF);
+                        value = bytes == null ? null : Encoding.Unicode.GetString(bytes);
                         break;
                     case 0x26: // INTN
                         Byte();
@@ -448,24 +444,6 @@ namespace SqlServerStub
                 Array.Copy(data, at, bytes, 0, length);
                 at += length;
                 return bytes;
-            }
-
-            /// <summary>A (MAX) value: total length, then chunks up to one of length 0.</summary>
-            byte[] Plp()
-            {
-                ulong total = BitConverter.ToUInt64(data, at);
-                at += 8;
-                if (total == ulong.MaxValue)
-                    return null;
-                MemoryStream bytes = new MemoryStream();
-                int chunk;
-                while ((chunk = (int)BitConverter.ToUInt32(data, at)) != 0)
-                {
-                    bytes.Write(data, at + 4, chunk);
-                    at += 4 + chunk;
-                }
-                at += 4;
-                return bytes.ToArray();
             }
         }
 
