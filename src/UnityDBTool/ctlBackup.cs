@@ -117,7 +117,7 @@ namespace UnityDBTool
 
             // This caches on the full master connection string, so a repeated click with the same
             // server, login and password does not reconnect. The cache is set before the attempt,
-            // so a failed connection is not retried until one of those three values changes.
+            // so a failed connection is not retried until the database list is cleared.
             if (strCurrentConnection == strDBConnection)
             {//It's the same that the last time recently.
                 return true;
@@ -407,6 +407,7 @@ namespace UnityDBTool
             // Changing the server empties the database list so that it is fetched again with the
             // new connection on the next click.
             txtDBDatabase.Items.Clear();
+            strCurrentConnection = "";
         }
 
         #region "-- LoadDBServer --"
@@ -433,6 +434,7 @@ namespace UnityDBTool
             lblConnectionStatus.Text = "";
             lblConnectionStatus.ForeColor = System.Drawing.Color.Gray;
             txtDBDatabase.Items.Clear();
+            strCurrentConnection = "";
         }
 
         private void txtDBPassword_TextChanged(object sender, EventArgs e)
@@ -440,6 +442,7 @@ namespace UnityDBTool
             lblConnectionStatus.Text = "";
             lblConnectionStatus.ForeColor = System.Drawing.Color.Gray;
             txtDBDatabase.Items.Clear();
+            strCurrentConnection = "";
         }
 
         private void txtDBDatabase_Click(object sender, EventArgs e)

@@ -345,6 +345,7 @@ namespace UnityDBTool
         {
             LoadDBServer();
             txtDBDatabase.Items.Clear();
+            strCurrentConnection = "";
         }
 
         #region "-- LoadDBServer --"
@@ -367,6 +368,7 @@ namespace UnityDBTool
             lblConnectionStatus.Text = "";
             lblConnectionStatus.ForeColor = System.Drawing.Color.Gray;
             txtDBDatabase.Items.Clear();
+            strCurrentConnection = "";
         }
 
         private void txtDBDatabase_Click(object sender, EventArgs e)

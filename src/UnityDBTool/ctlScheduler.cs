@@ -520,6 +520,7 @@ namespace UnityDBTool
             // Changing credentials clears the list so the next click on the database box queries
             // the server again.
             txtDBDatabase.Items.Clear();
+            strCurrentConnection = "";
         }
 
         private void txtDBPassword_TextChanged(object sender, EventArgs e)
@@ -527,6 +528,7 @@ namespace UnityDBTool
             btnApply.Enabled = true;
             btnCancel.Enabled = true;
             txtDBDatabase.Items.Clear();
+            strCurrentConnection = "";
         }
 
         private void txtTitle_TextChanged(object sender, EventArgs e)
@@ -590,12 +592,14 @@ namespace UnityDBTool
         {
             LoadDBServer();
             txtDBDatabase.Items.Clear();
+            strCurrentConnection = "";
         }
 
         /// <summary>
         /// Lists the server's databases through master with the typed credentials. A connection
         /// string equal to the last one tried returns true without reconnecting, even if that
-        /// attempt had failed.
+        /// attempt had failed, until the database list is cleared (a job added or opened, a
+        /// server chosen, the login or password changed), which forgets it.
         /// </summary>
         private bool SearchDatabases()
         {
@@ -605,7 +609,7 @@ namespace UnityDBTool
                 return true;
             }
             // The string is remembered before connecting, so a failed attempt is not retried until
-            // server, login or password change.
+            // the database list is cleared.
             strCurrentConnection = strConnection;
             bool bReturn = false;
             Cursor previousCursor = this.ParentForm.Cursor;

@@ -70,9 +70,10 @@ namespace UnityDBTool
                 if (MessageBox.Show(clsLanguage.getText("Restart_Application_To_Apply_Language", "Do you want to restart the application to apply the new language?"), clsLanguage.getText("Warning", "Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                 {
                     // The flag is set before Close so it is already true while the form shuts
-                    // down.
+                    // down. The tray icon is hidden as on Exit, so the new window's icon is the
+                    // only one left.
                     global.RestartApp = true;
-                    Close();
+                    close_Systray();
                 }
             }
         }

@@ -33,12 +33,13 @@ namespace UnityDBTool
         private void frmSplash_Load(object sender, EventArgs e)
         {
             // Two threads start here. One looks for servers and then closes the form; the other
-            // advances the progress bar every second while waiting.
-            this.oThread = new Thread(new ThreadStart(this.startLoad));
-            this.oThread.Start();
-
+            // advances the progress bar every second while waiting. The ticker starts first,
+            // since startLoad stops it.
             this.oThreadProgressBar = new Thread(new ThreadStart(this.startProgress));
             this.oThreadProgressBar.Start();
+
+            this.oThread = new Thread(new ThreadStart(this.startLoad));
+            this.oThread.Start();
 
         }
 
