@@ -107,7 +107,8 @@ public class clsLanguage
 
         for (int i=0; i<files.Length;i++)
         {
-            files[i] = files[i].Replace("Language.", "").Replace(".resx", "");
+            // Only the file name is kept, so "...\Resources\Language.ES.resx" gives "ES".
+            files[i] = System.IO.Path.GetFileName(files[i]).Replace("Language.", "").Replace(".resx", "");
         }
 
         return files;

@@ -253,8 +253,8 @@ public class clsSchedules
             this.SC_StartBoundary = this.SC_StartBoundary.AddMinutes(5);
 
             // The end boundary is one year ahead on the next whole hour, for example 14:37 becomes
-            // 15:00 on the same date next year.
-            this.SC_EndBoundary = new DateTime(oDateTime.Year + 1, oDateTime.Month, oDateTime.Day, oDateTime.Hour, 0, 0);
+            // 15:00 on the same date next year (28 February when today is 29 February).
+            this.SC_EndBoundary = new DateTime(oDateTime.Year, oDateTime.Month, oDateTime.Day, oDateTime.Hour, 0, 0).AddYears(1);
             this.SC_EndBoundary = this.SC_EndBoundary.AddHours(1);
 
             // The daily window covers the whole current day, from 00:00:00 to 23:59:59.

@@ -87,8 +87,9 @@ public class clsTaskSchedule
                             dt2 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, oeleSchedule.SC_StartingAt.Hour, oeleSchedule.SC_StartingAt.Minute, oeleSchedule.SC_StartingAt.Second);
                             // The repetition window runs from StartingAt to EndingAt. For example,
                             // 08:00 to 18:30 gives 10:30. If EndingAt is earlier than StartingAt,
-                            // the span is negative.
+                            // the window runs past midnight, so 22:00 to 02:00 gives 4:00.
                             ts1 = dt1 - dt2;
+                            if (ts1 < TimeSpan.Zero) ts1 = ts1.Add(TimeSpan.FromDays(1));
                             mt1.Repetition.Duration = ts1;
                         }
 
@@ -174,6 +175,7 @@ public class clsTaskSchedule
                             dt1 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, oeleSchedule.SC_EndingAt.Hour, oeleSchedule.SC_EndingAt.Minute, oeleSchedule.SC_EndingAt.Second);
                             dt2 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, oeleSchedule.SC_StartingAt.Hour, oeleSchedule.SC_StartingAt.Minute, oeleSchedule.SC_StartingAt.Second);
                             ts1 = dt1 - dt2;
+                            if (ts1 < TimeSpan.Zero) ts1 = ts1.Add(TimeSpan.FromDays(1));
                             wt1.Repetition.Duration = ts1;
                         }
 
@@ -225,6 +227,7 @@ public class clsTaskSchedule
                             dt1 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, oeleSchedule.SC_EndingAt.Hour, oeleSchedule.SC_EndingAt.Minute, oeleSchedule.SC_EndingAt.Second);
                             dt2 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, oeleSchedule.SC_StartingAt.Hour, oeleSchedule.SC_StartingAt.Minute, oeleSchedule.SC_StartingAt.Second);
                             ts1 = dt1 - dt2;
+                            if (ts1 < TimeSpan.Zero) ts1 = ts1.Add(TimeSpan.FromDays(1));
                             dt.Repetition.Duration = ts1;
                         }
 

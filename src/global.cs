@@ -27,8 +27,16 @@ class @global
     static public string getStringDBConnection(string DBServer, string DatabaseName, string UserName, string Password)
     {
         // Uses SQL Server login credentials instead of Windows authentication. The Application
-        // Name value lets server-side tools identify these sessions.
-        return "Initial Catalog=" + DatabaseName + ";Data Source=" + DBServer + ";Integrated Security=false;uid=" + UserName + ";pwd=" + Password + ";" + "Application Name=DB Tool" + ";";
+        // Name value lets server-side tools identify these sessions. The builder quotes each
+        // value, so a ';' or '=' typed in a field stays part of that field.
+        SqlConnectionStringBuilder oBuilder = new SqlConnectionStringBuilder();
+        oBuilder.InitialCatalog = DatabaseName;
+        oBuilder.DataSource = DBServer;
+        oBuilder.IntegratedSecurity = false;
+        oBuilder.UserID = UserName;
+        oBuilder.Password = Password;
+        oBuilder.ApplicationName = "DB Tool";
+        return oBuilder.ConnectionString;
     }
 
     static public clsSchedules oSchedules = new clsSchedules();

@@ -65,11 +65,13 @@ namespace UnityDBTool
                         }
                         else
                         {
-                            DeleteOldFiles(oeleSchedule, oeleSchedule.BKPathTarget, strFileNameLog);
+                            // Without the copy the backups stay in the local folder, so the old
+                            // ones are removed there.
+                            DeleteOldFiles(oeleSchedule, oeleSchedule.BKPathLocal, strFileNameLog);
                         }
-                    }
 
-                    Log.Write("", strFileNameLog, "    " + clsLanguage.getText("BACKUP_FINISHED_SUCCESSFULLY", "BACKUP FINISHED SUCCESSFULLY"));
+                        Log.Write("", strFileNameLog, "    " + clsLanguage.getText("BACKUP_FINISHED_SUCCESSFULLY", "BACKUP FINISHED SUCCESSFULLY"));
+                    }
                 } // End using oDataBaseSQL
 
             }

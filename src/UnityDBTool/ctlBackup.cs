@@ -60,10 +60,9 @@ namespace UnityDBTool
                 clsSchedules.eleConnection oConnection = (clsSchedules.eleConnection)lstConnections[iRow];
 
                 string strDBServerTemp = oConnection.DBServer.ToUpper().Replace(System.Net.Dns.GetHostName().ToUpper(), "(LOCAL)");
-                // FindString is a case-insensitive prefix match. A saved server is skipped, and
-                // its Default settings are not applied, when an entry already starts with the same
-                // text.
-                if (txtDBServer.FindString(strDBServerTemp) < 0)
+                // FindStringExact ignores case. A saved server is skipped, and its Default
+                // settings are not applied, only when the same entry is listed already.
+                if (txtDBServer.FindStringExact(strDBServerTemp) < 0)
                 {
                     txtDBServer.Items.Add(strDBServerTemp);
 
@@ -116,8 +115,8 @@ namespace UnityDBTool
             string strDBConnection = global.getStringDBConnection(txtDBServer.Text, "master", txtDBLoginName.Text, txtDBPassword.Text);
 
             // This caches on the full master connection string, so a repeated click with the same
-            // server, login and password does not reconnect. The cache is set before the attempt,
-            // so a failed connection is not retried until the database list is cleared.
+            // server, login and password does not reconnect. The cache is set before the attempt
+            // and forgotten again when it fails, so the next click tries again.
             if (strCurrentConnection == strDBConnection)
             {//It's the same that the last time recently.
                 return true;
@@ -195,7 +194,15 @@ namespace UnityDBTool
                     txtDBDatabase.SelectedIndex = 0;
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                lblConnectionStatus.Text = clsError.getErrorMessage(ex);
+                lblConnectionStatus.ForeColor = System.Drawing.Color.Red;
+            }
+            if (!bSuccessfully)
+            {
+                strCurrentConnection = "";
+            }
 
             //== Restore wait mouse
             this.ParentForm.Cursor = currCursor;
@@ -226,6 +233,9 @@ namespace UnityDBTool
             #endregion
 
             //--- Works async
+            // Run is disabled before the worker starts, so a second click can't start another
+            // backup.
+            cmdRun.Enabled = false;
             DatabasesFetcher oFetcher = new DatabasesFetcher(BackupDB);
             // BackupDB runs on a thread-pool thread through the delegate's BeginInvoke, so it
             // reaches the UI only through setWaitStatus, ShowMessage and SetProgressBar, each of
@@ -243,8 +253,7 @@ namespace UnityDBTool
                 // The loop keeps the click handler alive and pumps messages until AfterBackupDB
                 // hides the bar with SetProgressBar(-1). If that call is never reached, for
                 // example when EndInvoke rethrows, the loop never ends. DoEvents lets other events
-                // run inside this handler, including a second click before the worker disables
-                // cmdRun.
+                // run inside this handler.
                 while (ctlProgressBar.Visible)
                 {
                     Application.DoEvents();
@@ -414,9 +423,9 @@ namespace UnityDBTool
         private void LoadDBServer()
         {
             clsSchedules.eleConnection oConnection = global.oSchedules.getConnection(txtDBServer.Text);
-            // getConnection's result is applied only when its DBServer exactly matches the text in
-            // the combo.
-            if (txtDBServer.Text == oConnection.DBServer)
+            // getConnection's result is applied only when its DBServer matches the text in the
+            // combo, ignoring case.
+            if (txtDBServer.Text.ToUpper() == oConnection.DBServer.ToUpper())
             {
                 txtDBDatabase.Text = oConnection.DBDatabase;
                 txtDBLoginName.Text = oConnection.DBLoginName;

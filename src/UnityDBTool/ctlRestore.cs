@@ -58,7 +58,7 @@ namespace UnityDBTool
                 clsSchedules.eleConnection oConnection = (clsSchedules.eleConnection)lstConnections[iRow];
 
                 string strDBServerTemp = oConnection.DBServer.ToUpper().Replace(System.Net.Dns.GetHostName().ToUpper(), "(LOCAL)");
-                if (txtDBServer.FindString(strDBServerTemp) < 0)
+                if (txtDBServer.FindStringExact(strDBServerTemp) < 0)
                 {
                     txtDBServer.Items.Add(strDBServerTemp);
 
@@ -172,7 +172,15 @@ namespace UnityDBTool
                     txtDBDatabase.SelectedIndex = 0;
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                lblConnectionStatus.Text = clsError.getErrorMessage(ex);
+                lblConnectionStatus.ForeColor = System.Drawing.Color.Red;
+            }
+            if (!bSuccessfully)
+            {
+                strCurrentConnection = "";
+            }
 
             this.ParentForm.Cursor = currCursor;
 
@@ -202,6 +210,7 @@ namespace UnityDBTool
             #endregion
 
             //--- Works async, as the backup does
+            cmdRun.Enabled = false;
             DatabaseRestorer oRestorer = new DatabaseRestorer(RestoreDB);
             oRestorer.BeginInvoke(txtDBServer.Text, txtDBDatabase.Text, txtDBLoginName.Text, txtDBPassword.Text, txtBKFile.Text, (int)txtDBTimeout.Value,
                                 new AsyncCallback(AfterRestoreDB), "");
@@ -352,7 +361,7 @@ namespace UnityDBTool
         private void LoadDBServer()
         {
             clsSchedules.eleConnection oConnection = global.oSchedules.getConnection(txtDBServer.Text);
-            if (txtDBServer.Text == oConnection.DBServer)
+            if (txtDBServer.Text.ToUpper() == oConnection.DBServer.ToUpper())
             {
                 txtDBDatabase.Text = oConnection.DBDatabase;
                 txtDBLoginName.Text = oConnection.DBLoginName;

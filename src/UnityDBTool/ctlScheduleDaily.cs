@@ -185,7 +185,9 @@ namespace UnityDBTool
             get { return Library.DB_ReadInt(txtOccursEveryCounter.Value); }
             set
             {
-                // The control is first reset to 1, so zero or a negative value leaves 1.
+                // The control is first reset to 1, so zero or a negative value leaves 1. A saved
+                // value above the control's maximum raises the maximum, so it is kept.
+                txtOccursEveryCounter.Maximum = Math.Max(txtOccursEveryCounter.Maximum, value);
                 txtOccursEveryCounter.Value = 1;
                 if (value > 0) { txtOccursEveryCounter.Value = value; }
             }

@@ -56,7 +56,8 @@ namespace UnityDBTool {
 		}
 		public int OccursEveryCounter {
 			get { return Library.DB_ReadInt(txtOccursEveryCounter.Value); }
-			set { txtOccursEveryCounter.Value=1; if (value>0) txtOccursEveryCounter.Value=value;}
+			// A saved value above the control's maximum raises the maximum, so it is kept.
+			set { txtOccursEveryCounter.Maximum=Math.Max(txtOccursEveryCounter.Maximum, value); txtOccursEveryCounter.Value=1; if (value>0) txtOccursEveryCounter.Value=value;}
 		}
 		public clsSchedules.Units OccursEveryUnits {
 			get {

@@ -569,9 +569,11 @@ namespace UnityDBTool
 			{
 				return Library.DB_ReadInt(txtOccursEveryCounter.Value);
 			}
-			// Zero or negative input leaves the counter at 1. Only a positive value replaces it.
+			// Zero or negative input leaves the counter at 1. Only a positive value replaces it. A
+			// saved value above the control's maximum raises the maximum, so it is kept.
 			set
 			{
+				txtOccursEveryCounter.Maximum = Math.Max(txtOccursEveryCounter.Maximum, value);
 				txtOccursEveryCounter.Value = new Decimal(1);
 				if (value > 0)
 				{

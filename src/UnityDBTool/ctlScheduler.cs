@@ -111,6 +111,7 @@ namespace UnityDBTool
                         _eleSchedule = oeleSchedule;
                     }
                     SaveChanges(oeleSchedule.Name);
+                    _bLoading = false;
                     return;
                 }
                 else
@@ -162,10 +163,9 @@ namespace UnityDBTool
             {
                 clsSchedules.eleConnection oConnection = (clsSchedules.eleConnection)colConnections[intConnections];
                 string strDBServer = oConnection.DBServer.ToUpper().Replace(System.Net.Dns.GetHostName().ToUpper(), "(LOCAL)");
-                // FindString is a case-insensitive prefix match, so a stored connection is skipped
-                // (and its Default credentials are not applied) when any listed server already
-                // begins with the same text.
-                if (txtDBServer.FindString(strDBServer) < 0)
+                // FindStringExact ignores case, so a stored connection is skipped (and its Default
+                // credentials are not applied) only when the same server is listed already.
+                if (txtDBServer.FindStringExact(strDBServer) < 0)
                 {
                     txtDBServer.Items.Add(strDBServer);
                     if (oConnection.Default)
@@ -288,10 +288,9 @@ namespace UnityDBTool
         private void LoadDBServer()
         {
             clsSchedules.eleConnection oConnection = @global.oSchedules.getConnection(txtDBServer.Text);
-            // Fields are filled only when the typed server matches a stored connection exactly,
-            // case included; the status is reset in any case because the credentials may now
-            // differ.
-            if (txtDBServer.Text == oConnection.DBServer)
+            // Fields are filled only when the typed server matches a stored connection, ignoring
+            // case; the status is reset in any case because the credentials may now differ.
+            if (txtDBServer.Text.ToUpper() == oConnection.DBServer.ToUpper())
             {
                 txtDBDatabase.Text = oConnection.DBDatabase;
                 txtDBLoginName.Text = oConnection.DBLoginName;
@@ -597,9 +596,9 @@ namespace UnityDBTool
 
         /// <summary>
         /// Lists the server's databases through master with the typed credentials. A connection
-        /// string equal to the last one tried returns true without reconnecting, even if that
-        /// attempt had failed, until the database list is cleared (a job added or opened, a
-        /// server chosen, the login or password changed), which forgets it.
+        /// string equal to the last one that connected returns true without reconnecting, until
+        /// the database list is cleared (a job added or opened, a server chosen, the login or
+        /// password changed), which forgets it.
         /// </summary>
         private bool SearchDatabases()
         {
@@ -608,8 +607,8 @@ namespace UnityDBTool
             {
                 return true;
             }
-            // The string is remembered before connecting, so a failed attempt is not retried until
-            // the database list is cleared.
+            // The string is remembered before connecting, and forgotten again when the attempt
+            // fails, so the next click tries again.
             strCurrentConnection = strConnection;
             bool bReturn = false;
             Cursor previousCursor = this.ParentForm.Cursor;
@@ -671,7 +670,15 @@ namespace UnityDBTool
                     txtDBDatabase.SelectedIndex = 0;
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                lblConnectionStatus.Text = clsError.getErrorMessage(ex);
+                lblConnectionStatus.ForeColor = Color.Red;
+            }
+            if (!bReturn)
+            {
+                strCurrentConnection = "";
+            }
             // The cursor is restored after all paths, since every exception is caught above.
             this.ParentForm.Cursor = previousCursor;
             return bReturn;
@@ -731,6 +738,7 @@ namespace UnityDBTool
             {
                 txtBKPathTarget.Text = oFileDialog.SelectedPath;
             }
+            oFileDialog.Dispose();
         }
 
         private void txtBKPathTarget_TextChanged(object sender, EventArgs e)
@@ -816,8 +824,8 @@ namespace UnityDBTool
         {
             btnApply.Enabled = true;
             btnCancel.Enabled = true;
-            txtBKRemoveOlderThan.Enabled = txtBKTargetRemove.Checked;
-            lblBKRemoveOlderThan.Enabled = txtBKTargetRemove.Checked;
+            txtBKRemoveOlderThan.Enabled = txtBKTargetDynamic.Checked && txtBKTargetRemove.Checked;
+            lblBKRemoveOlderThan.Enabled = txtBKTargetDynamic.Checked && txtBKTargetRemove.Checked;
         }
 
         private void txtBKTargetFixed_CheckedChanged(object sender, EventArgs e)
@@ -851,6 +859,7 @@ namespace UnityDBTool
             {
                 txtBKPathLocal.Text = oFileDialog.SelectedPath;
             }
+            oFileDialog.Dispose();
         }
 
         private void tabDBConnection_Click(object sender, EventArgs e)

@@ -34,9 +34,17 @@ namespace UnityDBTool
             {
                 ctlNotifyIcon.Visible = false;
             }
-            // The field is cleared after hiding, so a later call skips the Visible assignment.
-            ctlNotifyIcon = null;
             Close();
+            // Close disposes the form. When Cancel kept it open, its icon is shown again;
+            // otherwise the field is cleared, so a later call skips the Visible assignment.
+            if (!IsDisposed && ctlNotifyIcon != null)
+            {
+                ctlNotifyIcon.Visible = true;
+            }
+            else
+            {
+                ctlNotifyIcon = null;
+            }
             }
             catch (Exception) { }
         }
@@ -346,6 +354,8 @@ namespace UnityDBTool
                         txtScheduler.Save();
                         break;
                     case DialogResult.Cancel:
+                        // The window stays open, so a restart asked for with this close is off.
+                        global.RestartApp = false;
                         e.Cancel = true;
                         return;
                 }

@@ -87,8 +87,24 @@ namespace Microsoft.Win32.TaskScheduler
 
     public class RepetitionPattern
     {
+        private TimeSpan duration;
+
         public TimeSpan Interval { get; set; }
-        public TimeSpan Duration { get; set; }
+
+        /// <summary>
+        /// As the Task Scheduler schema has it: zero repeats without end, anything else is at
+        /// least one minute.
+        /// </summary>
+        public TimeSpan Duration
+        {
+            get { return duration; }
+            set
+            {
+                if (value != TimeSpan.Zero && value < TimeSpan.FromMinutes(1))
+                    throw new ArgumentOutOfRangeException("Duration", "The repetition duration must be at least one minute.");
+                duration = value;
+            }
+        }
     }
 
     public abstract class Trigger

@@ -38,6 +38,9 @@ namespace UnityDBTool.Tests
                 Assert.Equal(18456, ex.Number);
                 Assert.Contains("Login failed for user 'sa'.", clsError.getErrorMessage(ex));
             }
+            // A password holding ';' and '=' is one value, not a second Password keyword.
+            using (DataBaseSQL db = new DataBaseSQL(standIn.Connection("master", "wrong;Password=" + StandIn.Password)))
+                Assert.Equal(18456, Assert.Throws<SqlException>(() => db.getDatabases()).Number);
         }
 
         [Fact]

@@ -19,6 +19,7 @@ namespace UnityDBTool.Tests
 
                 Assert.Equal("Restaurar", clsLanguage.getText("Restore", "Restore"));
                 Assert.Equal("Backup", clsLanguage.getText("Backup", "Backup"));
+                Assert.Contains("XX", clsLanguage.LanguagesAvailables());
             }
             finally
             {

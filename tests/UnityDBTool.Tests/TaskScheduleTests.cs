@@ -58,6 +58,21 @@ namespace UnityDBTool.Tests
         }
 
         [Fact]
+        public void RepetitionWindowPastMidnightEndsTheNextDay()
+        {
+            clsSchedules.eleSchedule job = Job(clsSchedules.Frequency.Monthly);
+            job.SC_OccursOnce = false;
+            job.SC_OccursEveryUnits = clsSchedules.Units.Hour;
+            job.SC_StartingAt = new DateTime(2027, 1, 1, 22, 0, 0);
+            job.SC_EndingAt = new DateTime(2027, 1, 1, 2, 0, 0);
+
+            Assert.True(clsTaskSchedule.Add(job));
+
+            Assert.Contains("Repetition.Interval=01:00:00; Repetition.Duration=04:00:00", File.ReadAllText(TaskFile(job)));
+            clsTaskSchedule.Delete(job);
+        }
+
+        [Fact]
         public void DeleteRemovesTheTaskAndAnswersFalseWhenItIsGone()
         {
             clsSchedules.eleSchedule job = Job(clsSchedules.Frequency.OneTimeOccurrence);
