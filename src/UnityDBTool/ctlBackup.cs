@@ -100,7 +100,7 @@ namespace UnityDBTool
         }
 
          #region ====== Variables ======
-        private delegate bool DatabasesFetcher(string strDBServer, string strDBDatabase, string strDBLoginName, string strDBPassword, string strBKPathLocal, int DBTimeout);
+        private delegate bool DatabaseBackupRunner(string strDBServer, string strDBDatabase, string strDBLoginName, string strDBPassword, string strBKPathLocal, int DBTimeout);
 
         private delegate void SetWaitStatusCallback(bool setWaitStatus);
         private delegate void ShowMessageCallback(string strMessage, string Title, MessageBoxButtons oMessageBoxButtons, MessageBoxIcon oMessageBoxIcon);
@@ -136,11 +136,11 @@ namespace UnityDBTool
                 string strCurrentDBDatabase = txtDBDatabase.Text;//Saves current
                 txtDBDatabase.Items.Clear();
 
-                using (DataBaseSQL oDataBaseSQL2 = new DataBaseSQL(strDBConnection))
+                using (DataBaseSQL oDataBaseSQL = new DataBaseSQL(strDBConnection))
                 {
                     try
                     {
-                        DataTable oDataTable = oDataBaseSQL2.getDatabases();
+                        DataTable oDataTable = oDataBaseSQL.getDatabases();
                         for (int iPos = 0; iPos < oDataTable.Rows.Count; iPos++)
                         {
                             string strDatabaseTemp = Library.DB_ReadString(oDataTable.Rows[iPos]["DATABASE_NAME"]);
@@ -236,19 +236,19 @@ namespace UnityDBTool
             // Run is disabled before the worker starts, so a second click can't start another
             // backup.
             cmdRun.Enabled = false;
-            DatabasesFetcher oFetcher = new DatabasesFetcher(BackupDB);
+            DatabaseBackupRunner oBackupRunner = new DatabaseBackupRunner(BackupDB);
             // BackupDB runs on a thread-pool thread through the delegate's BeginInvoke, so it
             // reaches the UI only through setWaitStatus, ShowMessage and SetProgressBar, each of
             // which marshals back with Invoke. AfterBackupDB runs on that same worker thread once
             // BackupDB returns.
-            oFetcher.BeginInvoke(txtDBServer.Text, txtDBDatabase.Text, txtDBLoginName.Text, txtDBPassword.Text, txtBKPathLocal.Text, (int)txtDBTimeout.Value,
+            oBackupRunner.BeginInvoke(txtDBServer.Text, txtDBDatabase.Text, txtDBLoginName.Text, txtDBPassword.Text, txtBKPathLocal.Text, (int)txtDBTimeout.Value,
                                 new AsyncCallback(AfterBackupDB), "");
 
             ctlProgressBar.Value = 0;
             ctlProgressBar.Visible = true;
 
             string strDBConnection = global.getStringDBConnection(txtDBServer.Text, "master", txtDBLoginName.Text, txtDBPassword.Text);
-            using (DataBaseSQL oDataBaseSQL2 = new DataBaseSQL(strDBConnection))
+            using (DataBaseSQL oDataBaseSQL = new DataBaseSQL(strDBConnection))
             {
                 // The loop keeps the click handler alive and pumps messages until AfterBackupDB
                 // hides the bar with SetProgressBar(-1). If that call is never reached, for
@@ -261,7 +261,7 @@ namespace UnityDBTool
                     // The progress is polled every 100 ms on a separate connection to master. A
                     // negative result means nothing is reported yet, so the last value is kept
                     // rather than passed on. Passing -1 would hide the bar and end the loop.
-                    int Percent = oDataBaseSQL2.PercentajeCompleted("Backup", txtDBDatabase.Text);
+                    int Percent = oDataBaseSQL.PercentajeCompleted("Backup", txtDBDatabase.Text);
                     if (Percent >= 0)
                     {
                         SetProgressBar(Percent);
@@ -316,11 +316,11 @@ namespace UnityDBTool
         private void AfterBackupDB(IAsyncResult result)
         {
             AsyncResult async = (AsyncResult)result;
-            DatabasesFetcher Fetcher = (DatabasesFetcher)async.AsyncDelegate;
+            DatabaseBackupRunner BackupRunner = (DatabaseBackupRunner)async.AsyncDelegate;
             // EndInvoke returns BackupDB's result. BackupDB catches its own exceptions and returns
             // false, so a failure is already reported and logged there and only success is
             // announced here.
-            if (Fetcher.EndInvoke(result))
+            if (BackupRunner.EndInvoke(result))
             {
                 SetProgressBar(100);
                 Log.Write("", strFileNameLog, " ** " + clsLanguage.getText("BACKUP_FINISHED_SUCCESSFULLY", "BACKUP FINISHED SUCCESSFULLY"));

@@ -125,11 +125,11 @@ namespace UnityDBTool
                 string strCurrentDBDatabase = txtDBDatabase.Text;
                 txtDBDatabase.Items.Clear();
 
-                using (DataBaseSQL oDataBaseSQL2 = new DataBaseSQL(strDBConnection))
+                using (DataBaseSQL oDataBaseSQL = new DataBaseSQL(strDBConnection))
                 {
                     try
                     {
-                        DataTable oDataTable = oDataBaseSQL2.getDatabases();
+                        DataTable oDataTable = oDataBaseSQL.getDatabases();
                         for (int iPos = 0; iPos < oDataTable.Rows.Count; iPos++)
                         {
                             string strDatabaseTemp = Library.DB_ReadString(oDataTable.Rows[iPos]["DATABASE_NAME"]);
@@ -219,13 +219,13 @@ namespace UnityDBTool
             ctlProgressBar.Visible = true;
 
             string strDBConnection = global.getStringDBConnection(txtDBServer.Text, "master", txtDBLoginName.Text, txtDBPassword.Text);
-            using (DataBaseSQL oDataBaseSQL2 = new DataBaseSQL(strDBConnection))
+            using (DataBaseSQL oDataBaseSQL = new DataBaseSQL(strDBConnection))
             {
                 while (ctlProgressBar.Visible)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
-                    int Percent = oDataBaseSQL2.PercentajeCompleted("Restore", txtDBDatabase.Text);
+                    int Percent = oDataBaseSQL.PercentajeCompleted("Restore", txtDBDatabase.Text);
                     if (Percent >= 0)
                     {
                         SetProgressBar(Percent);
