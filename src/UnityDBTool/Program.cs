@@ -77,12 +77,12 @@ namespace UnityDBTool
                 }
             }
 
-            bool Aux = false;
+            bool bCreatedNew = false;
             String sMutex = System.Environment.MachineName+"_"+System.Environment.UserName;
             // The mutex name is per machine and user in the Local namespace. The static field
             // keeps the Mutex referenced while the app runs.
-            mutex = new Mutex(false, @"Local\UnityDBTool_2011_"+ sMutex, out Aux);
-            if (!Aux)
+            mutex = new Mutex(false, @"Local\UnityDBTool_2011_"+ sMutex, out bCreatedNew);
+            if (!bCreatedNew)
             {
                 MessageBox.Show(clsLanguage.getText("There_Is_Another_Instance", "There is another instance of Unity DB Tool running in this PC."),clsLanguage.getText("Attention","Attention"),MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
                 return;

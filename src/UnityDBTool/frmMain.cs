@@ -11,11 +11,9 @@ namespace UnityDBTool
         private MenuItem oMenuLanguageSelected;
 
         /// <summary>
-        /// Handler for the tray menu's Exit item. It is an overload of Form.Close, so the
-        /// Form.Close() call inside close_Systray still goes to the parameterless framework method
-        /// and not back here.
+        /// Handler for the tray menu's Exit item.
         /// </summary>
-        public void Close(object sender, EventArgs e)
+        public void Exit_Click(object sender, EventArgs e)
         {
             try {
             close_Systray();
@@ -93,17 +91,17 @@ namespace UnityDBTool
         /// </summary>
         private void AddLanguageOption(MenuItem oMenuLanguages, string LabelMenu, string Code, bool OptionEnabled)
         {
-            MenuItem oMenuLanguageSpanish;
-            oMenuLanguageSpanish = oMenuLanguages.MenuItems.Add(LabelMenu, new EventHandler(ChangeLanguage));
-            oMenuLanguageSpanish.Tag = (object)Code;
-            oMenuLanguageSpanish.Checked = Code.ToUpper() == global.oSchedules.Culture.ToUpper();
-            if (oMenuLanguageSpanish.Checked)
+            MenuItem oMenuLanguage;
+            oMenuLanguage = oMenuLanguages.MenuItems.Add(LabelMenu, new EventHandler(ChangeLanguage));
+            oMenuLanguage.Tag = Code;
+            oMenuLanguage.Checked = Code.ToUpper() == global.oSchedules.Culture.ToUpper();
+            if (oMenuLanguage.Checked)
             {
-                oMenuLanguageSelected = oMenuLanguageSpanish;
+                oMenuLanguageSelected = oMenuLanguage;
             }
             // Hidden items stay in the menu so SetVisibleLanguageOption can reveal them once a
             // matching resource file is found.
-            oMenuLanguageSpanish.Visible = OptionEnabled;
+            oMenuLanguage.Visible = OptionEnabled;
         }
 
         /// <summary>
@@ -204,7 +202,7 @@ namespace UnityDBTool
 
             // The leading ampersand makes the first letter of the translated "Exit" text the
             // menu's access key.
-            ctlContextMenuSysTry.MenuItems.Add(@"&"+clsLanguage.getText("Exit","Exit") , new EventHandler(Close));
+            ctlContextMenuSysTry.MenuItems.Add(@"&"+clsLanguage.getText("Exit","Exit") , new EventHandler(Exit_Click));
             ctlNotifyIcon.ContextMenu = ctlContextMenuSysTry;
 
             // Passing an empty name selects the first schedule, if there is one.
@@ -275,8 +273,8 @@ namespace UnityDBTool
             }
             else
             {
-                clsSchedules.eleSchedule oleSchedule = new clsSchedules.eleSchedule();
-                txtScheduler.LoadSchedule(oleSchedule, false);
+                clsSchedules.eleSchedule oeleSchedule = new clsSchedules.eleSchedule();
+                txtScheduler.LoadSchedule(oeleSchedule, false);
             }
             // Selecting the first job raises txtJobs_SelectedIndexChanged, which reloads the
             // scheduler log for it.
@@ -294,9 +292,9 @@ namespace UnityDBTool
         /// </summary>
         private void btnAddSchedule_Click(object sender, EventArgs e)
         {
-            clsSchedules.eleSchedule oleSchedule;
-            oleSchedule = new clsSchedules.eleSchedule();
-            txtScheduler.LoadSchedule(oleSchedule, true);
+            clsSchedules.eleSchedule oeleSchedule;
+            oeleSchedule = new clsSchedules.eleSchedule();
+            txtScheduler.LoadSchedule(oeleSchedule, true);
 
         }
 
@@ -459,20 +457,19 @@ namespace UnityDBTool
                     ctlChooseFileDialog.CheckFileExists = false;
                     if (ctlChooseFileDialog.ShowDialog(this) == DialogResult.OK)
                     {
-                        // Despite its name, true here means go ahead with the copy. It is true for
-                        // a new target, or for an existing one only when the user confirms the
-                        // overwrite.
-                        bool CancelAction = false;
+                        // True for a new target, or for an existing one only when the user
+                        // confirms the overwrite.
+                        bool CopyConfirmed = false;
                         if (File.Exists(ctlChooseFileDialog.FileName))
                         {
-                            CancelAction = MessageBox.Show(clsLanguage.getText("The_File_Overwritten_Continue", "The file will be overwritten. Continue?"), clsLanguage.getText("Warning", "Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
+                            CopyConfirmed = MessageBox.Show(clsLanguage.getText("The_File_Overwritten_Continue", "The file will be overwritten. Continue?"), clsLanguage.getText("Warning", "Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
                         }
                         else
                         {
-                            CancelAction = true;
+                            CopyConfirmed = true;
                         }
 
-                        if (CancelAction)
+                        if (CopyConfirmed)
                         {
                             // Overwrite is allowed because an existing target was already
                             // confirmed above.
@@ -502,17 +499,17 @@ namespace UnityDBTool
                     ctlChooseFileDialog.CheckFileExists = false;
                     if (ctlChooseFileDialog.ShowDialog(this) == DialogResult.OK)
                     {
-                        bool CancelAction = false;
+                        bool CopyConfirmed = false;
                         if (File.Exists(ctlChooseFileDialog.FileName))
                         {
-                            CancelAction = MessageBox.Show(clsLanguage.getText("The_File_Overwritten_Continue", "The file will be overwritten. Continue?"), clsLanguage.getText("Warning", "Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
+                            CopyConfirmed = MessageBox.Show(clsLanguage.getText("The_File_Overwritten_Continue", "The file will be overwritten. Continue?"), clsLanguage.getText("Warning", "Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
                         }
                         else
                         {
-                            CancelAction = true;
+                            CopyConfirmed = true;
                         }
 
-                        if (CancelAction)
+                        if (CopyConfirmed)
                         {
                             File.Copy(FileName, ctlChooseFileDialog.FileName, true);
                         }
@@ -625,17 +622,17 @@ namespace UnityDBTool
                         ctlChooseFileDialog.CheckFileExists = false;
                         if (ctlChooseFileDialog.ShowDialog(this) == DialogResult.OK)
                         {
-                            bool CancelAction = false;
+                            bool CopyConfirmed = false;
                             if (File.Exists(ctlChooseFileDialog.FileName))
                             {
-                                CancelAction = MessageBox.Show(clsLanguage.getText("The_File_Overwritten_Continue", "The file will be overwritten. Continue?"), clsLanguage.getText("Warning", "Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
+                                CopyConfirmed = MessageBox.Show(clsLanguage.getText("The_File_Overwritten_Continue", "The file will be overwritten. Continue?"), clsLanguage.getText("Warning", "Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
                             }
                             else
                             {
-                                CancelAction = true;
+                                CopyConfirmed = true;
                             }
 
-                            if (CancelAction)
+                            if (CopyConfirmed)
                             {
                                 File.Copy(FileName, ctlChooseFileDialog.FileName, true);
                             }

@@ -6,12 +6,12 @@ namespace UnityDBTool
     using System.Windows.Forms;
 
     /// <summary>
-    /// Splashc Screen class.
+    /// Splash screen class.
     /// </summary>
     public partial class frmSplash : Form
     {
         private Thread oThread, oThreadProgressBar;
-        private delegate void SetTextCallback();
+        private delegate void UIThreadCallback();
 
         public frmSplash()
         {
@@ -48,7 +48,7 @@ namespace UnityDBTool
             try
             {
                 // Any failure leaves oTableSQLServers null, and startup continues.
-                @global.oTableSQLServers = DataBaseSQL.getAvailableServers();
+                global.oTableSQLServers = DataBaseSQL.getAvailableServers();
 
             }
             catch (Exception) { }
@@ -81,7 +81,7 @@ namespace UnityDBTool
             // until it finishes.
             if (this.InvokeRequired == true)
             {
-                SetTextCallback d = new SetTextCallback(addProgressValue);
+                UIThreadCallback d = new UIThreadCallback(addProgressValue);
                 this.Invoke(d, new object[] { });
             }
             else
@@ -101,7 +101,7 @@ namespace UnityDBTool
         {
             if (this.InvokeRequired == true)
             {
-                SetTextCallback d = new SetTextCallback(CloseWindow);
+                UIThreadCallback d = new UIThreadCallback(CloseWindow);
                 this.Invoke(d, new object[] { });
             }
             else
