@@ -89,7 +89,7 @@ namespace UnityDBTool
             0,
             0,
             0});
-            this.txtRecursEvery.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.txtRecursEvery.ValueChanged += new System.EventHandler(this.txtRecursEvery_ValueChanged);
             // 
             // lblDailyFrequency
             // 

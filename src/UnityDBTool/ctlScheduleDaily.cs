@@ -391,10 +391,8 @@ namespace UnityDBTool
         /// <summary>
         /// Evento que salta cuando se cambia la cantidad de intervalos del patrón de repetición del trabajo
         /// </summary>
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void txtRecursEvery_ValueChanged(object sender, EventArgs e)
         {
-            // This handler belongs to txtRecursEvery, the day interval; its name comes from the
-            // designer wiring.
             if (ValueChanged != null) { ValueChanged(this, e); }
         } // Evento que salta cuando se cambia la cantidad de intervalos del patrón de repetición del trabajo
 

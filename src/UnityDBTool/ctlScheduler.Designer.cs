@@ -32,7 +32,7 @@ namespace UnityDBTool
             this.txtDBServer = new System.Windows.Forms.ComboBox();
             this.lblDBServer = new System.Windows.Forms.Label();
             this.tabSchedule = new System.Windows.Forms.TabPage();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblFrequency = new System.Windows.Forms.Label();
             this.txtFrequency = new System.Windows.Forms.ComboBox();
             this.tabTarget = new System.Windows.Forms.TabPage();
             this.btnOpenFileDialogLocal = new System.Windows.Forms.Button();
@@ -256,7 +256,7 @@ namespace UnityDBTool
             this.tabSchedule.Controls.Add(this.txtScheduleWeekly);
             this.tabSchedule.Controls.Add(this.txtScheduleDaily);
             this.tabSchedule.Controls.Add(this.txtScheduleOneTime);
-            this.tabSchedule.Controls.Add(this.label1);
+            this.tabSchedule.Controls.Add(this.lblFrequency);
             this.tabSchedule.Controls.Add(this.txtFrequency);
             this.tabSchedule.Location = new System.Drawing.Point(4, 22);
             this.tabSchedule.Name = "tabSchedule";
@@ -266,14 +266,14 @@ namespace UnityDBTool
             this.tabSchedule.Text = "Backup";
             this.tabSchedule.UseVisualStyleBackColor = true;
             // 
-            // label1
+            // lblFrequency
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(6, 17);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(57, 13);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "Frequency";
+            this.lblFrequency.AutoSize = true;
+            this.lblFrequency.Location = new System.Drawing.Point(6, 17);
+            this.lblFrequency.Name = "lblFrequency";
+            this.lblFrequency.Size = new System.Drawing.Size(57, 13);
+            this.lblFrequency.TabIndex = 1;
+            this.lblFrequency.Text = "Frequency";
             // 
             // txtFrequency
             // 
@@ -755,7 +755,7 @@ namespace UnityDBTool
         private System.Windows.Forms.ComboBox txtDBServer;
         private System.Windows.Forms.Label lblDBServer;
         private System.Windows.Forms.TextBox txtTitle;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblFrequency;
         private System.Windows.Forms.ComboBox txtFrequency;
         private ctlScheduleOneTime txtScheduleOneTime;
         private ctlScheduleDaily txtScheduleDaily;

@@ -53,7 +53,7 @@ namespace UnityDBTool
             txtBKTargetFixed.Text = clsLanguage.getText("Fixed", "Fixed");
             lblBKTagetFilenameFixed.Text = clsLanguage.getText("File_Name", "File name");
             groupTargetFile.Text = clsLanguage.getText("Target_File", "Target File");
-            label1.Text = clsLanguage.getText("Frequency", "Frequency");
+            lblFrequency.Text = clsLanguage.getText("Frequency", "Frequency");
             //************************************************************
 
             txtDBServer.LostFocus += new EventHandler(txtDBServer_LostFocus);

@@ -66,7 +66,7 @@ namespace UnityDBTool
             this.cmdCopyRestoreLogTo = new System.Windows.Forms.Button();
             this.txtLogRestore = new System.Windows.Forms.TextBox();
             this.cmdLogRestoreRefresh = new System.Windows.Forms.Button();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.picLogo = new System.Windows.Forms.PictureBox();
             this.ctlNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.ctlContextMenuSysTry = new System.Windows.Forms.ContextMenu();
             this.tabMain.SuspendLayout();
@@ -78,7 +78,7 @@ namespace UnityDBTool
             this.tabLogBackup.SuspendLayout();
             this.tabLogScheduler.SuspendLayout();
             this.tabLogRestore.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
             this.SuspendLayout();
             // 
             // lblTitle
@@ -507,15 +507,15 @@ namespace UnityDBTool
             this.cmdLogRestoreRefresh.UseVisualStyleBackColor = true;
             this.cmdLogRestoreRefresh.Click += new System.EventHandler(this.cmdLogRestoreRefresh_Click);
             // 
-            // pictureBox1
+            // picLogo
             // 
-            this.pictureBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.pictureBox1.Image = global::UnityDBTool.Properties.Resources.logobiorad_transparent;
-            this.pictureBox1.Location = new System.Drawing.Point(630, 7);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(101, 30);
-            this.pictureBox1.TabIndex = 8;
-            this.pictureBox1.TabStop = false;
+            this.picLogo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.picLogo.Image = global::UnityDBTool.Properties.Resources.logobiorad_transparent;
+            this.picLogo.Location = new System.Drawing.Point(630, 7);
+            this.picLogo.Name = "picLogo";
+            this.picLogo.Size = new System.Drawing.Size(101, 30);
+            this.picLogo.TabIndex = 8;
+            this.picLogo.TabStop = false;
             // 
             // ctlNotifyIcon
             // 
@@ -530,7 +530,7 @@ namespace UnityDBTool
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(745, 616);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.picLogo);
             this.Controls.Add(this.tabMain);
             this.Controls.Add(this.lblTitle);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -551,7 +551,7 @@ namespace UnityDBTool
             this.tabLogScheduler.PerformLayout();
             this.tabLogRestore.ResumeLayout(false);
             this.tabLogRestore.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -569,7 +569,7 @@ namespace UnityDBTool
         private ctlScheduler txtScheduler;
         private ctlBackup ctlBackup1;
         private ctlRestore ctlRestore1;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox picLogo;
         private System.Windows.Forms.Label lblSchedulerDescription;
         private System.Windows.Forms.Label lblBackupDescription;
         private System.Windows.Forms.Label lblRestoreDescription;

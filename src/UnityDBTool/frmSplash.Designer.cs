@@ -12,7 +12,7 @@ namespace UnityDBTool
         private ProgressBar ctlProgresBar;
         private Label lblMessageWait;
         private Label lblVersion;
-        private PictureBox pictureBox1;
+        private PictureBox picLogo;
         #endregion
 
         #region InitializeComponent
@@ -27,8 +27,8 @@ namespace UnityDBTool
             this.ctlProgresBar = new System.Windows.Forms.ProgressBar();
             this.lblMessageWait = new System.Windows.Forms.Label();
             this.lblVersion = new System.Windows.Forms.Label();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            this.picLogo = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
             this.SuspendLayout();
             //
             // lblTitle
@@ -67,14 +67,14 @@ namespace UnityDBTool
             this.lblVersion.TabIndex = 3;
             this.lblVersion.Text = "Version";
             //
-            // pictureBox1
+            // picLogo
             //
-            this.pictureBox1.Image = global::UnityDBTool.Properties.Resources.logobiorad;
-            this.pictureBox1.Location = new System.Drawing.Point(249, 12);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(111, 40);
-            this.pictureBox1.TabIndex = 4;
-            this.pictureBox1.TabStop = false;
+            this.picLogo.Image = global::UnityDBTool.Properties.Resources.logobiorad;
+            this.picLogo.Location = new System.Drawing.Point(249, 12);
+            this.picLogo.Name = "picLogo";
+            this.picLogo.Size = new System.Drawing.Size(111, 40);
+            this.picLogo.TabIndex = 4;
+            this.picLogo.TabStop = false;
             //
             // frmSplash
             //
@@ -83,7 +83,7 @@ namespace UnityDBTool
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(372, 182);
             this.ControlBox = false;
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.picLogo);
             this.Controls.Add(this.lblVersion);
             this.Controls.Add(this.lblMessageWait);
             this.Controls.Add(this.ctlProgresBar);
@@ -95,7 +95,7 @@ namespace UnityDBTool
             this.Name = "frmSplash";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.frmSplash_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
