@@ -77,10 +77,9 @@ namespace UnityDBTool
         {
             get
             {
-                DateTime d = txtStartDate.Value;
                 // The time of day is dropped, so a pick of 3 March at 14:35 returns 3 March at
                 // 00:00.
-                return new DateTime(d.Year, txtStartDate.Value.Month, txtStartDate.Value.Day, 0, 0, 0);
+                return new DateTime(txtStartDate.Value.Year, txtStartDate.Value.Month, txtStartDate.Value.Day, 0, 0, 0);
             }
             set
             {
@@ -120,10 +119,9 @@ namespace UnityDBTool
         {
             get
             {
-                DateTime d = txtEndDate.Value;
                 // The time of day is dropped, just as in StartBoundary; the end is midnight at the
                 // start of the chosen day.
-                return new DateTime(d.Year, txtEndDate.Value.Month, txtEndDate.Value.Day, 0, 0, 0);
+                return new DateTime(txtEndDate.Value.Year, txtEndDate.Value.Month, txtEndDate.Value.Day, 0, 0, 0);
             }
             set
             {
@@ -161,10 +159,9 @@ namespace UnityDBTool
         {
             get
             {
-                DateTime d = txtOccursOnceAtTime.Value;
                 // The date and time are rebuilt down to whole seconds, so milliseconds are
                 // discarded; 10:15:30.750 comes back as 10:15:30.
-                return new DateTime(d.Year, txtOccursOnceAtTime.Value.Month, txtOccursOnceAtTime.Value.Day, txtOccursOnceAtTime.Value.Hour, txtOccursOnceAtTime.Value.Minute, txtOccursOnceAtTime.Value.Second);
+                return new DateTime(txtOccursOnceAtTime.Value.Year, txtOccursOnceAtTime.Value.Month, txtOccursOnceAtTime.Value.Day, txtOccursOnceAtTime.Value.Hour, txtOccursOnceAtTime.Value.Minute, txtOccursOnceAtTime.Value.Second);
             }
             set
             {
@@ -201,8 +198,7 @@ namespace UnityDBTool
         {
             get
             {
-                Int32 quantity = ((Library.ListItem)(txtOccursEveryUnits.SelectedItem)).id;
-                return (clsSchedules.Units)quantity;
+                return (clsSchedules.Units)((Library.ListItem)(txtOccursEveryUnits.SelectedItem)).id;
             }
             set
             {
@@ -225,9 +221,8 @@ namespace UnityDBTool
         {
             get
             {
-                DateTime d = txtStartingAt.Value;
                 // Milliseconds are discarded here, just as in OccursOnceAtTime.
-                return new DateTime(d.Year, txtStartingAt.Value.Month, txtStartingAt.Value.Day, txtStartingAt.Value.Hour, txtStartingAt.Value.Minute, txtStartingAt.Value.Second);
+                return new DateTime(txtStartingAt.Value.Year, txtStartingAt.Value.Month, txtStartingAt.Value.Day, txtStartingAt.Value.Hour, txtStartingAt.Value.Minute, txtStartingAt.Value.Second);
             }
             set
             {
@@ -246,9 +241,8 @@ namespace UnityDBTool
         {
             get
             {
-                DateTime d = txtEndingAt.Value;
                 // Milliseconds are discarded. No check keeps this time after StartingAt.
-                return new DateTime(d.Year, txtEndingAt.Value.Month, txtEndingAt.Value.Day, txtEndingAt.Value.Hour, txtEndingAt.Value.Minute, txtEndingAt.Value.Second);
+                return new DateTime(txtEndingAt.Value.Year, txtEndingAt.Value.Month, txtEndingAt.Value.Day, txtEndingAt.Value.Hour, txtEndingAt.Value.Minute, txtEndingAt.Value.Second);
             }
             set
             {

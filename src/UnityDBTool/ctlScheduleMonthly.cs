@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.Win32.TaskScheduler;
 
 namespace UnityDBTool {
 	public partial class ctlScheduleMonthly : UserControl
@@ -35,7 +34,7 @@ namespace UnityDBTool {
 			set { txtOccurDay.Value=value;}
 		}
 		public DateTime StartBoundary{
-			get { DateTime tmp = txtStartDate.Value; return new DateTime(tmp.Year, txtStartDate.Value.Month, txtStartDate.Value.Day, 0, 0, 0); }
+			get { return new DateTime(txtStartDate.Value.Year, txtStartDate.Value.Month, txtStartDate.Value.Day, 0, 0, 0); }
 			set { txtStartDate.Value = DateTime.Now; try { txtStartDate.Value = value; } catch (Exception) { } }
 		}
 		public bool HasEndBoundary{
@@ -43,7 +42,7 @@ namespace UnityDBTool {
 			set { txtbEndDate.Checked=value; txtbNoEndDate.Checked=!value;}
 		}
 		public DateTime EndBoundary{
-			get { DateTime tmp = txtEndDate.Value; return new DateTime(tmp.Year, txtEndDate.Value.Month, txtEndDate.Value.Day, 0, 0, 0); }
+			get { return new DateTime(txtEndDate.Value.Year, txtEndDate.Value.Month, txtEndDate.Value.Day, 0, 0, 0); }
 			set { txtEndDate.Value = DateTime.Now; try { txtEndDate.Value = value; } catch (Exception) { } }
 		}
 		public bool OccursOnce {
@@ -51,7 +50,7 @@ namespace UnityDBTool {
 			set { txtOccursOnceAt.Checked=value; txtOccursEvery.Checked=!value; }
 		}
 		public DateTime OccursOnceAtTime{
-			get { DateTime tmp = txtOccursOnceAtTime.Value; return new DateTime(tmp.Year, txtOccursOnceAtTime.Value.Month, txtOccursOnceAtTime.Value.Day, txtOccursOnceAtTime.Value.Hour, txtOccursOnceAtTime.Value.Minute, txtOccursOnceAtTime.Value.Second); }
+			get { return new DateTime(txtOccursOnceAtTime.Value.Year, txtOccursOnceAtTime.Value.Month, txtOccursOnceAtTime.Value.Day, txtOccursOnceAtTime.Value.Hour, txtOccursOnceAtTime.Value.Minute, txtOccursOnceAtTime.Value.Second); }
 			set { txtOccursOnceAtTime.Value = DateTime.Now; try { txtOccursOnceAtTime.Value = value; } catch (Exception) { } }
 		}
 		public int OccursEveryCounter {
@@ -61,8 +60,7 @@ namespace UnityDBTool {
 		}
 		public clsSchedules.Units OccursEveryUnits {
 			get {
-				int iid = ((Library.ListItem)txtOccursEveryUnits.SelectedItem).id;
-				return (clsSchedules.Units)iid;
+				return (clsSchedules.Units)((Library.ListItem)txtOccursEveryUnits.SelectedItem).id;
 			}
 			set{
 				for (int i=0; i<txtOccursEveryUnits.Items.Count; i++)
@@ -70,11 +68,11 @@ namespace UnityDBTool {
 			}
 		}
 		public DateTime StartingAt {
-			get { DateTime t = txtStartingAt.Value; return new DateTime(t.Year, txtStartingAt.Value.Month, txtStartingAt.Value.Day, txtStartingAt.Value.Hour, txtStartingAt.Value.Minute, txtStartingAt.Value.Second); }
+			get { return new DateTime(txtStartingAt.Value.Year, txtStartingAt.Value.Month, txtStartingAt.Value.Day, txtStartingAt.Value.Hour, txtStartingAt.Value.Minute, txtStartingAt.Value.Second); }
 			set { txtStartingAt.Value  = DateTime.Now; try {txtStartingAt.Value=value;} catch(Exception){}}
 		}
 		public DateTime EndingAt {
-			get { DateTime t = txtEndingAt.Value; return new DateTime(t.Year, txtEndingAt.Value.Month, txtEndingAt.Value.Day, txtEndingAt.Value.Hour, txtEndingAt.Value.Minute, txtEndingAt.Value.Second); }
+			get { return new DateTime(txtEndingAt.Value.Year, txtEndingAt.Value.Month, txtEndingAt.Value.Day, txtEndingAt.Value.Hour, txtEndingAt.Value.Minute, txtEndingAt.Value.Second); }
 			set { txtEndingAt.Value = DateTime.Now; try { txtEndingAt.Value = value; } catch (Exception) { } }
 		}
 

@@ -39,15 +39,15 @@ namespace UnityDBTool
             this.lblDate.TabIndex = 0;
             this.lblDate.Text = "Date";
             this.lblTime.AutoSize = true;
-            this.lblTime.Location = new Point(0x9a, 7);
+            this.lblTime.Location = new Point(154, 7);
             this.lblTime.Name = "lblTime";
             this.lblTime.Size = new Size(30, 13);
             this.lblTime.TabIndex = 1;
             this.lblTime.Text = "Time";
             this.txtDate.Format = DateTimePickerFormat.Short;
-            this.txtDate.Location = new Point(0x21, 3);
+            this.txtDate.Location = new Point(33, 3);
             this.txtDate.Name = "txtDate";
-            this.txtDate.Size = new Size(0x56, 20);
+            this.txtDate.Size = new Size(86, 20);
             this.txtDate.TabIndex = 2;
             this.txtDate.ValueChanged += new EventHandler(this.txtDate_ValueChanged);
             this.txtTime.CustomFormat = "hh:mm tt";
@@ -65,7 +65,7 @@ namespace UnityDBTool
             base.Controls.Add(this.lblTime);
             base.Controls.Add(this.lblDate);
             base.Name = "ctlScheduleOneTime";
-            base.Size = new Size(0x187, 0x9a);
+            base.Size = new Size(391, 154);
             base.Load += new EventHandler(this.ctlScheduleOneTime_Load);
             base.ResumeLayout(false);
             base.PerformLayout();
@@ -85,10 +85,9 @@ namespace UnityDBTool
         {
             get
             {
-                DateTime mydate = this.txtDate.Value;
                 // Takes the day from the date picker and the time of day from the time picker.
                 // Seconds are kept and milliseconds are dropped.
-                return new DateTime(mydate.Year, this.txtDate.Value.Month, this.txtDate.Value.Day, this.txtTime.Value.Hour, this.txtTime.Value.Minute, this.txtTime.Value.Second);
+                return new DateTime(this.txtDate.Value.Year, this.txtDate.Value.Month, this.txtDate.Value.Day, this.txtTime.Value.Hour, this.txtTime.Value.Minute, this.txtTime.Value.Second);
             }
             set
             {

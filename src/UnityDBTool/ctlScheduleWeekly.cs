@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using Microsoft.Win32.TaskScheduler;
 using System.Windows.Forms;
 using System.Globalization;
 
@@ -412,9 +411,9 @@ namespace UnityDBTool
 
 			// Items must be added before SelectedIndex is set. Otherwise selecting index 0 would
 			// throw on an empty list.
-			txtOccursEveryUnits.Items.Add(new Library.ListItem(0, clsLanguage.getText("Hours", "Hour(s)")));
-			txtOccursEveryUnits.Items.Add(new Library.ListItem(1, clsLanguage.getText("Minutes", "Minute(s)")));
-			txtOccursEveryUnits.Items.Add(new Library.ListItem(2, clsLanguage.getText("Seconds", "Second(s)")));
+			txtOccursEveryUnits.Items.Add(new Library.ListItem((int)clsSchedules.Units.Hour, clsLanguage.getText("Hours", "Hour(s)")));
+			txtOccursEveryUnits.Items.Add(new Library.ListItem((int)clsSchedules.Units.Minute, clsLanguage.getText("Minutes", "Minute(s)")));
+			txtOccursEveryUnits.Items.Add(new Library.ListItem((int)clsSchedules.Units.Seconds, clsLanguage.getText("Seconds", "Second(s)")));
 			txtOccursEveryUnits.SelectedIndex = 0;
 
 			// Replaces the designer's "HH:mm" with the current culture's short time pattern, so
@@ -434,15 +433,15 @@ namespace UnityDBTool
 		{
 			get
 			{
-				string n = "";
-				n += Library.iif(txtMonday.Checked, "M", " ");
-				n += Library.iif(txtTuesday.Checked, "T", " ");
-				n += Library.iif(txtWednesday.Checked, "W", " ");
-				n += Library.iif(txtThursday.Checked, "H", " ");
-				n += Library.iif(txtFriday.Checked, "F", " ");
-				n += Library.iif(txtSaturday.Checked, "S", " ");
-				n += Library.iif(txtSunday.Checked, "U", " ");
-				return n;
+				string strDays = "";
+				strDays += Library.iif(txtMonday.Checked, "M", " ");
+				strDays += Library.iif(txtTuesday.Checked, "T", " ");
+				strDays += Library.iif(txtWednesday.Checked, "W", " ");
+				strDays += Library.iif(txtThursday.Checked, "H", " ");
+				strDays += Library.iif(txtFriday.Checked, "F", " ");
+				strDays += Library.iif(txtSaturday.Checked, "S", " ");
+				strDays += Library.iif(txtSunday.Checked, "U", " ");
+				return strDays;
 
 			}
 			// Each day is found by letter anywhere in the string, so order and padding do not
@@ -466,8 +465,7 @@ namespace UnityDBTool
 		{
 			get
 			{
-				DateTime n = txtStartDate.Value;
-				return new DateTime(n.Year, txtStartDate.Value.Month, txtStartDate.Value.Day, 0, 0, 0);
+				return new DateTime(txtStartDate.Value.Year, txtStartDate.Value.Month, txtStartDate.Value.Day, 0, 0, 0);
 			}
 			// The picker is first reset to now. If the given value is rejected (for example,
 			// outside the picker's MinDate/MaxDate), the exception is swallowed and the control
@@ -479,7 +477,7 @@ namespace UnityDBTool
 				{
 					txtStartDate.Value = value;
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 				}
 			}
@@ -506,8 +504,7 @@ namespace UnityDBTool
 		{
 			get
 			{
-				DateTime n = txtEndDate.Value;
-				return new DateTime(n.Year, txtEndDate.Value.Month, txtEndDate.Value.Day, 0, 0, 0);
+				return new DateTime(txtEndDate.Value.Year, txtEndDate.Value.Month, txtEndDate.Value.Day, 0, 0, 0);
 			}
 			set
 			{
@@ -516,7 +513,7 @@ namespace UnityDBTool
 				{
 					txtEndDate.Value = value;
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 				}
 			}
@@ -546,8 +543,7 @@ namespace UnityDBTool
 		{
 			get
 			{
-				DateTime n = txtOccursOnceAtTime.Value;
-				return new DateTime(n.Year, txtOccursOnceAtTime.Value.Month, txtOccursOnceAtTime.Value.Day, txtOccursOnceAtTime.Value.Hour, txtOccursOnceAtTime.Value.Minute, txtOccursOnceAtTime.Value.Second);
+				return new DateTime(txtOccursOnceAtTime.Value.Year, txtOccursOnceAtTime.Value.Month, txtOccursOnceAtTime.Value.Day, txtOccursOnceAtTime.Value.Hour, txtOccursOnceAtTime.Value.Minute, txtOccursOnceAtTime.Value.Second);
 			}
 			set
 			{
@@ -556,7 +552,7 @@ namespace UnityDBTool
 				{
 					txtOccursOnceAtTime.Value = value;
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 
 				}
@@ -574,7 +570,7 @@ namespace UnityDBTool
 			set
 			{
 				txtOccursEveryCounter.Maximum = Math.Max(txtOccursEveryCounter.Maximum, value);
-				txtOccursEveryCounter.Value = new Decimal(1);
+				txtOccursEveryCounter.Value = 1;
 				if (value > 0)
 				{
 					txtOccursEveryCounter.Value = value;
@@ -583,15 +579,13 @@ namespace UnityDBTool
 		}
 
 		/// <summary>
-		/// The list item ids 0, 1 and 2 are cast straight to clsSchedules.Units, so the ids added
-		/// in the constructor must match that enum's values.
+		/// Each list item's id is the value of its clsSchedules.Units, so it is cast straight back.
 		/// </summary>
 		public clsSchedules.Units OccursEveryUnits
 		{
 			get
 			{
-				int n = ((Library.ListItem)txtOccursEveryUnits.SelectedItem).id;
-				return (clsSchedules.Units)n;
+				return (clsSchedules.Units)((Library.ListItem)txtOccursEveryUnits.SelectedItem).id;
 			}
 			// If no item has a matching id, the current selection stays as it was.
 			set
@@ -614,8 +608,7 @@ namespace UnityDBTool
 		{
 			get
 			{
-				DateTime n = txtStartingAt.Value;
-				return new DateTime(n.Year, txtStartingAt.Value.Month, txtStartingAt.Value.Day, txtStartingAt.Value.Hour, txtStartingAt.Value.Minute, txtStartingAt.Value.Second);
+				return new DateTime(txtStartingAt.Value.Year, txtStartingAt.Value.Month, txtStartingAt.Value.Day, txtStartingAt.Value.Hour, txtStartingAt.Value.Minute, txtStartingAt.Value.Second);
 			}
 			set
 			{
@@ -624,7 +617,7 @@ namespace UnityDBTool
 				{
 					txtStartingAt.Value = value;
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 				}
 			}
@@ -634,8 +627,7 @@ namespace UnityDBTool
 		{
 			get
 			{
-				DateTime n = txtEndingAt.Value;
-				return new DateTime(n.Year, txtEndingAt.Value.Month, txtEndingAt.Value.Day, txtEndingAt.Value.Hour, txtEndingAt.Value.Minute, txtEndingAt.Value.Second);
+				return new DateTime(txtEndingAt.Value.Year, txtEndingAt.Value.Month, txtEndingAt.Value.Day, txtEndingAt.Value.Hour, txtEndingAt.Value.Minute, txtEndingAt.Value.Second);
 			}
 			set
 			{
@@ -644,7 +636,7 @@ namespace UnityDBTool
 				{
 					txtEndingAt.Value = value;
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 				}
 			}
