@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using Microsoft.Win32.TaskScheduler;
 
 // use http://taskscheduler.codeplex.com/
@@ -108,43 +107,42 @@ public class clsTaskSchedule
 
                     case clsSchedules.Frequency.Weekly:
 
-                        // Builds a DaysOfTheWeek bit mask from day letters: U=1, M=2, T=4, W=8,
-                        // H=16, F=32, S=64. For example, "MWF" gives 2+8+32=42. An empty string
-                        // gives 0.
-                        int SW;
-                        SW = 0;
+                        // Builds a DaysOfTheWeek mask from day letters: M, T, W, H (Thursday), F,
+                        // S and U (Sunday). For example, "MWF" gives Monday, Wednesday and Friday.
+                        // An empty string gives no day.
+                        DaysOfTheWeek WeekDaysMask = 0;
                         // IndexOf is case-sensitive, so lowercase letters are ignored. Each letter
                         // is tested once, so a repeated letter is not counted twice.
                         if (oeleSchedule.WeeekDays.IndexOf("M") >= 0)
                         {
-                            SW = SW + 2;
+                            WeekDaysMask = WeekDaysMask | DaysOfTheWeek.Monday;
                         }
                         if (oeleSchedule.WeeekDays.IndexOf("T") >= 0)
                         {
-                            SW = SW + 4;
+                            WeekDaysMask = WeekDaysMask | DaysOfTheWeek.Tuesday;
                         }
                         if (oeleSchedule.WeeekDays.IndexOf("W") >= 0)
                         {
-                            SW = SW + 8;
+                            WeekDaysMask = WeekDaysMask | DaysOfTheWeek.Wednesday;
                         }
                         if (oeleSchedule.WeeekDays.IndexOf("H") >= 0)
                         {
-                            SW = SW + 16;
+                            WeekDaysMask = WeekDaysMask | DaysOfTheWeek.Thursday;
                         }
                         if (oeleSchedule.WeeekDays.IndexOf("F") >= 0)
                         {
-                            SW = SW + 32;
+                            WeekDaysMask = WeekDaysMask | DaysOfTheWeek.Friday;
                         }
                         if (oeleSchedule.WeeekDays.IndexOf("S") >= 0)
                         {
-                            SW = SW + 64;
+                            WeekDaysMask = WeekDaysMask | DaysOfTheWeek.Saturday;
                         }
                         if (oeleSchedule.WeeekDays.IndexOf("U") >= 0)
                         {
-                            SW = SW + 1;
+                            WeekDaysMask = WeekDaysMask | DaysOfTheWeek.Sunday;
                         }
                         // The second argument sets the trigger to fire every week.
-                        WeeklyTrigger wt1 = new WeeklyTrigger((DaysOfTheWeek)Convert.ToInt16(SW), Convert.ToInt16(1));
+                        WeeklyTrigger wt1 = new WeeklyTrigger(WeekDaysMask, 1);
                         wt1.Enabled = true;
                         if (oeleSchedule.SC_OccursOnce)
                         {
@@ -194,9 +192,7 @@ public class clsTaskSchedule
 
                         // This interval is overwritten by SC_RecurEvery further down, before the
                         // trigger is added.
-                        short dias = 1;
-
-                        DailyTrigger dt = new DailyTrigger(dias);
+                        DailyTrigger dt = new DailyTrigger(1);
                         dt.Enabled = true;
                         if (oeleSchedule.SC_OccursOnce)
                         {
@@ -263,7 +259,7 @@ public class clsTaskSchedule
                 }
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
@@ -282,7 +278,7 @@ public class clsTaskSchedule
             {
                 ts.RootFolder.DeleteTask("UDBT_" + oeleSchedule.Name);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
