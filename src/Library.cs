@@ -5,7 +5,7 @@ using System.Drawing.Imaging;
 using System.ServiceProcess;
 
 public class Library {
-	static DateTime nullDate = new DateTime(000000000000);
+	static DateTime nullDate = DateTime.MinValue;
 
 	public static DateTime DB_ReadDate(object oDate) {
 	   DateTime dRet = nullDate;
@@ -55,7 +55,7 @@ public class Library {
 	}
 
 	public static DateTime StringToDate(string strDate){
-		DateTime dRet = new DateTime(000000000000);
+		DateTime dRet = nullDate;
 		try {
 			if (strDate.Trim()!="")
 			{

@@ -47,9 +47,7 @@ public class clsSchedules
 
         if (System.IO.File.Exists(_Filename))
         {
-            string sDocument = System.IO.File.ReadAllText(_Filename);
-
-            string sDoc = Library.Decript(sDocument);
+            string sDoc = Library.Decript(System.IO.File.ReadAllText(_Filename));
 
             System.Xml.XmlDocument oxmlDoc = new System.Xml.XmlDocument();
             try {
@@ -128,9 +126,7 @@ public class clsSchedules
         oNodeCulture.InnerText = _Culture;
         oNodeUDBT.AppendChild(oNodeCulture);
 
-        string xmlString = (string)oXmlDoc.DocumentElement.OuterXml;
-        string xmlString2 = Library.Encript(xmlString);
-        System.IO.File.WriteAllText(_Filename, xmlString2);
+        System.IO.File.WriteAllText(_Filename, Library.Encript(oXmlDoc.DocumentElement.OuterXml));
     }
     /// <summary>
     /// Adds a schedule, or replaces an existing one whose name matches ignoring case. The

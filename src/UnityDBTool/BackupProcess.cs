@@ -33,7 +33,7 @@ namespace UnityDBTool
                     strFileNameSource = oeleSchedule.BKTagetFilenameFixed + ".bak";
 
                 string SourceFullPath = Path.Combine(strPathSource, strFileNameSource);
-                string PathToCopyFile = Path.Combine(oeleSchedule.BKPathTarget, strFileNameSource); ;
+                string PathToCopyFile = Path.Combine(oeleSchedule.BKPathTarget, strFileNameSource);
                 Log.Write("", strFileNameLog, "    " + clsLanguage.getText("Target_File", "Target File") + ": " + SourceFullPath);
                 Library.CheckPath(SourceFullPath, true);
 
@@ -112,7 +112,7 @@ namespace UnityDBTool
                     // Example: with 7 days, a file last written 8 days ago ends one day in the
                     // past and is deleted. With 0 days every .bak qualifies, including the one
                     // just copied.
-                    if (File.GetLastWriteTime(allfiles[i]).AddDays((double)oeleSchedule.BKRemoveOlderThan) < System.DateTime.Now)
+                    if (File.GetLastWriteTime(allfiles[i]).AddDays(oeleSchedule.BKRemoveOlderThan) < System.DateTime.Now)
                     {
                         File.Delete(allfiles[i]);
 
@@ -146,7 +146,7 @@ namespace UnityDBTool
 
                     for (int i = 0; i < allfiles.Length; i++)
                     {
-                        if (File.GetLastWriteTime(allfiles[i]).AddDays((double)oeleSchedule.BKRemoveOlderThan) < System.DateTime.Now)
+                        if (File.GetLastWriteTime(allfiles[i]).AddDays(oeleSchedule.BKRemoveOlderThan) < System.DateTime.Now)
                         {
                             File.Delete(allfiles[i]);
 
