@@ -1,8 +1,5 @@
 using System;
-using System.Windows.Forms;
 using System.IO;
-using System.Drawing.Imaging;
-using System.ServiceProcess;
 
 public class Library {
 	static DateTime nullDate = DateTime.MinValue;

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Microsoft.Win32.TaskScheduler;
 
 class @global
 {

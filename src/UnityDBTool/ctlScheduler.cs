@@ -3,9 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.Win32.TaskScheduler;
 using System.Reflection;
-using System.ServiceProcess;
 
 namespace UnityDBTool
 {
@@ -136,15 +134,15 @@ namespace UnityDBTool
             lblConnectionStatus.ForeColor = Color.Gray;
             //**************************************************
             //      setting up database connection combobox data
-            ArrayList colConnections = @global.oSchedules.Connections;
+            ArrayList colConnections = global.oSchedules.Connections;
             //   adding connections to the combobox Text property (db connection)
             txtDBServer.Items.Clear();
-            if (@global.oTableSQLServers != null)
+            if (global.oTableSQLServers != null)
             {
-                for (int intRow = 0; intRow < @global.oTableSQLServers.Rows.Count; intRow++)
+                for (int intRow = 0; intRow < global.oTableSQLServers.Rows.Count; intRow++)
                 {
-                    string strInstance = Library.DB_ReadString(@global.oTableSQLServers.Rows[intRow]["InstanceName"]);
-                    string strServer = Library.DB_ReadString(@global.oTableSQLServers.Rows[intRow]["ServerName"]).ToUpper();
+                    string strInstance = Library.DB_ReadString(global.oTableSQLServers.Rows[intRow]["InstanceName"]);
+                    string strServer = Library.DB_ReadString(global.oTableSQLServers.Rows[intRow]["ServerName"]).ToUpper();
                     // The local host name is shown as "(LOCAL)" so a server found by enumeration
                     // and the same server stored under the host name end up as one entry. Example:
                     // "PC1\SQLEXPRESS" on host pc1 becomes "(LOCAL)\SQLEXPRESS".
@@ -287,7 +285,7 @@ namespace UnityDBTool
         }
         private void LoadDBServer()
         {
-            clsSchedules.eleConnection oConnection = @global.oSchedules.getConnection(txtDBServer.Text);
+            clsSchedules.eleConnection oConnection = global.oSchedules.getConnection(txtDBServer.Text);
             // Fields are filled only when the typed server matches a stored connection, ignoring
             // case; the status is reset in any case because the credentials may now differ.
             if (txtDBServer.Text.ToUpper() == oConnection.DBServer.ToUpper())
@@ -490,7 +488,7 @@ namespace UnityDBTool
             _eleSchedule.AC_Path = Assembly.GetExecutingAssembly().Location;
             _eleSchedule.AC_WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
             //  saving changes
-            @global.oSchedules.SetNamedItem(_eleSchedule);
+            global.oSchedules.SetNamedItem(_eleSchedule);
             // The task is always deleted first and then recreated only when Active, so an inactive
             // schedule leaves no task behind and an active one is rebuilt from the current
             // settings rather than patched.
@@ -499,7 +497,7 @@ namespace UnityDBTool
             {
                 clsTaskSchedule.Add(_eleSchedule);
             }
-            @global.oSchedules.Save();
+            global.oSchedules.Save();
             btnApply.Enabled = false;
             btnCancel.Enabled = false;
 
@@ -602,7 +600,7 @@ namespace UnityDBTool
         /// </summary>
         private bool SearchDatabases()
         {
-            string strConnection = @global.getStringDBConnection(txtDBServer.Text, "master", txtDBLoginName.Text, txtDBPassword.Text);
+            string strConnection = global.getStringDBConnection(txtDBServer.Text, "master", txtDBLoginName.Text, txtDBPassword.Text);
             if (strCurrentConnection == strConnection)
             {
                 return true;
@@ -630,9 +628,9 @@ namespace UnityDBTool
                         {
                             string strDatabase = Library.DB_ReadString(oTable.Rows[intIndex]["DATABASE_NAME"]);
                             // Only names beginning with these prefixes are listed unless
-                            // @global.AllDatabases is set.
+                            // global.AllDatabases is set.
                             if (Library.StrLeft(strDatabase, 5).ToUpper() == "QCDAO" ||
-                                Library.StrLeft(strDatabase, 9).ToUpper() == "PRIVINOR_" || @global.AllDatabases)
+                                Library.StrLeft(strDatabase, 9).ToUpper() == "PRIVINOR_" || global.AllDatabases)
                             {
                                 int intListIndex = txtDBDatabase.Items.Add(strDatabase);
                                 // The earlier selection is restored by a case-insensitive name
@@ -647,9 +645,9 @@ namespace UnityDBTool
                         lblConnectionStatus.ForeColor = Color.Green;
                         // A successful connect is stored as a reusable connection and written at
                         // once, independent of Apply.
-                        @global.oSchedules.AddConnection(new clsSchedules.eleConnection(txtDBServer.Text,
+                        global.oSchedules.AddConnection(new clsSchedules.eleConnection(txtDBServer.Text,
                             txtDBLoginName.Text, txtDBPassword.Text, txtDBDatabase.Text));
-                        @global.oSchedules.Save();
+                        global.oSchedules.Save();
                         bReturn = true;
                     }
                     catch (System.Data.SqlClient.SqlException ex)
